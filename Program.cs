@@ -38,7 +38,7 @@ public static class Program
         return scene;
     }
 
-    // One frame for one line: "click X Y" in screen pixels from the top left, "key Escape", or nothing.
+    // One frame for one line: "click X Y" in screen pixels, "key Escape", or nothing.
     public static void Frame(GameObject scene, string line)
     {
         string[] words = line.Split(' ');

@@ -8,5 +8,6 @@ public static class CBBinding
     static bool initialised;
     public static void init(string appId, string appSignature) => initialised = true;
     public static void showInterstitial(string location) => Show("interstitial " + location);
+    public static void showMoreApps() => Show("more apps");
     static void Show(string what) => Console.WriteLine(initialised ? "Chartboost " + what : "Chartboost is not initialised");
 }

@@ -1,4 +1,4 @@
-// Stands in for the Unity engine. With no renderer and no sound device, it writes what it would draw or play.
+// Stands in for the Unity engine: it writes what it would draw or play.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -67,7 +67,7 @@ public struct Quaternion
     public static readonly Quaternion identity;
 }
 
-// Carries a translation and a scale: all that the project's matrices use.
+// Carries only a translation and a scale, all that the project uses.
 public struct Matrix4x4
 {
     Vector3 translation, scale;
@@ -168,7 +168,7 @@ public static class Input
     public static bool GetKeyUp(KeyCode key) => keyUp == key;
 }
 
-// Reaches, by reflection, the stand-in class of that full name in place of a Java class.
+// Reaches the stand-in class of that full name in place of a Java class.
 public class AndroidJavaObject
 {
     readonly object instance;

@@ -3,7 +3,6 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// One class: the engine's state is static.
 public class MenuTests
 {
     readonly StringWriter console = new();
@@ -32,9 +31,10 @@ public class MenuTests
     {
         Console.SetIn(new StringReader("click 500 500\n"));
         Program.Main(new[] { "1600", "960", "1234" });
-        Assert.Contains("Box 0,0 1600x960 menu\n", console.ToString());
-        Assert.Contains("Label 1350,76 922x132 menu  1234\n", console.ToString());
-        Assert.DoesNotMatch("PlayClipAtPoint|LoadLevel|OpenURL", console.ToString());
+        string output = console.ToString();
+        Assert.Contains("Box 0,0 1600x960 menu\n", output);
+        Assert.Contains("Label 1350,76 922x132 menu  1234\n", output);
+        Assert.DoesNotMatch("PlayClipAtPoint|LoadLevel|OpenURL", output);
     }
 
     [Fact]
@@ -69,6 +69,16 @@ public class MenuTests
     }
 
     [Fact]
+    public void MoreShowsChartboostMoreAppsOnAndroidOnly()
+    {
+        Assert.Contains("PlayClipAtPoint click\nChartboost more apps\n", Frame("click 100 900"));
+        Application.platform = RuntimePlatform.LinuxPlayer;
+        string desktop = Frame("click 100 900");
+        Assert.Contains("PlayClipAtPoint click\n", desktop);
+        Assert.DoesNotContain("Chartboost", desktop);
+    }
+
+    [Fact]
     public void AdmobInterstitialShowsOnceInTheFirstFrame()
     {
         Assert.Contains("AdMob interstitial YOUR_ADMOB_INTERSTITIAL_UNIT_ID", Frame(""));
@@ -79,8 +89,8 @@ public class MenuTests
     public void ChartboostInterstitialShowsAtStartAndOnEachEscape()
     {
         Assert.Contains("Chartboost interstitial Default", start);
-        Assert.DoesNotContain("Chartboost", Frame(""));
         Assert.Contains("Chartboost interstitial Default", Frame("key Escape"));
+        Assert.DoesNotContain("Chartboost", Frame(""));
     }
 
     [Fact]

@@ -83,6 +83,7 @@ public class MenuScene : MonoBehaviour
             this.playClickSound();
             if (Application.platform == RuntimePlatform.Android)
             {
+                Chartboost.CBBinding.showMoreApps();
             }
         }
 
