@@ -57,13 +57,13 @@ public class MenuScene : MonoBehaviour
         // is in design units.
         this.scale.x = Screen.width / this.originalWidth;
         this.scale.y = Screen.height / this.originalHeight;
-        this.scale.z = (float)1;
+        this.scale.z = 1;
         Matrix4x4 matrix = GUI.matrix;
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, this.scale);
         GUI.skin = this.mySkin;
-        GUI.Box(new Rect((float)0, (float)0, this.originalWidth, this.originalHeight), string.Empty);
-        GUI.Label(new Rect((float)4, (float)70, (float)376, (float)106), string.Empty, GUI.skin.GetStyle("LabelLogo"));
-        if (GUI.Button(new Rect((float)15, (float)375, (float)191, (float)53), string.Empty))
+        GUI.Box(new Rect(0, 0, this.originalWidth, this.originalHeight), string.Empty);
+        GUI.Label(new Rect(4, 70, 376, 106), string.Empty, GUI.skin.GetStyle("LabelLogo"));
+        if (GUI.Button(new Rect(15, 375, 191, 53), string.Empty))
         {
             this.playClickSound();
             Application.LoadLevel("GameScene");
@@ -72,13 +72,13 @@ public class MenuScene : MonoBehaviour
             sceneChange = 1;
         }
 
-        if (GUI.Button(new Rect((float)595, (float)375, (float)194, (float)56), string.Empty, GUI.skin.GetStyle("RateButton")))
+        if (GUI.Button(new Rect(595, 375, 194, 56), string.Empty, GUI.skin.GetStyle("RateButton")))
         {
             this.playClickSound();
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.sprintgame");
         }
 
-        if (GUI.Button(new Rect((float)15, (float)415, (float)196, (float)52), string.Empty, GUI.skin.GetStyle("MoreButton")))
+        if (GUI.Button(new Rect(15, 415, 196, 52), string.Empty, GUI.skin.GetStyle("MoreButton")))
         {
             this.playClickSound();
             if (Application.platform == RuntimePlatform.Android)
@@ -87,8 +87,8 @@ public class MenuScene : MonoBehaviour
             }
         }
 
-        GUI.Label(new Rect((float)675, (float)38, (float)461, (float)66), Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)PlayerPrefs.GetInt("highscore")));
-        if (GUI.Toggle(new Rect((float)595, (float)415, (float)198, (float)53), isPlayingBtn, string.Empty))
+        GUI.Label(new Rect(675, 38, 461, 66), Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("highscore")));
+        if (GUI.Toggle(new Rect(595, 415, 198, 53), isPlayingBtn, string.Empty))
         {
             // Acts only when the toggle changes state, so the click and the pref write happen once
             // per flip.
@@ -116,7 +116,7 @@ public class MenuScene : MonoBehaviour
         if (sceneChange == 1)
         {
             GUI.skin = this.LoadingSkin;
-            GUI.Box(new Rect((float)0, (float)0, this.originalWidth, this.originalHeight), string.Empty);
+            GUI.Box(new Rect(0, 0, this.originalWidth, this.originalHeight), string.Empty);
         }
 
         // Restores the caller's matrix so the scaling does not leak to other OnGUI code.
