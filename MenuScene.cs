@@ -1,6 +1,4 @@
-using Boo.Lang;
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [Serializable]
@@ -87,7 +85,7 @@ public class MenuScene : MonoBehaviour
             }
         }
 
-        GUI.Label(new Rect(675, 38, 461, 66), Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("highscore")));
+        GUI.Label(new Rect(675, 38, 461, 66), string.Empty + PlayerPrefs.GetInt("highscore"));
         if (GUI.Toggle(new Rect(595, 415, 198, 53), isPlayingBtn, string.Empty))
         {
             // Acts only when the toggle changes state, so the click and the pref write happen once
